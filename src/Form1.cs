@@ -232,6 +232,7 @@ namespace UVpadViewer2DEMO
                 setMeasGrafChannels();
                 SetUnitInTable();
                 GUIEnableStade();
+                setzeToolTipTexte();
                 //da die SW nicht auf änderung reagiert setze ich von hier die Labelstats
                 _BottomStatusStrip.tSSL_NameandNumber.Text = SGlobals._padInfos.geraeteName + " [" + SGlobals._padInfos.uvpad_Serienummer + "]";
                 _BottomStatusStrip.tSSL_NameandNumber.BackColor = Color.LightGreen;

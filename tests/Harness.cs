@@ -30,7 +30,8 @@ namespace UVpadViewer2DEMO.Tests
                 }
                 finally
                 {
-                    form.Close();
+                    if (!form.IsDisposed)
+                        form.Close();
                     form.Dispose();
                     Properties.Settings.Default.Reset();
                     Program.SetCurrentCulture("de");
@@ -65,7 +66,31 @@ namespace UVpadViewer2DEMO.Tests
         /// <summary>A private field of the object, e.g. a control or menu entry of a form.</summary>
         public static T Get<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return (T)f.GetValue(o);
+            }
+        }
+
+        /// <summary>The text the status bar shows for the last event.</summary>
+        public static string StatusText(Form1 form)
+        {
+            return Get<ToolStripStatusLabel>(Get<StatusStrip>(form, "_BottomStatusStrip"), "tSSL_Event").Text;
+        }
+
+        /// <summary>Answers an open or save file dialog with the path, as typed into its name box.</summary>
+        public static void AnswerFile(Form dialog, string path)
+        {
+            object fileDialog = Get<object>(dialog, "owner");
+            Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+            Get<Button>(fileDialog, "openSaveButton").PerformClick();
+        }
+
+        public static void Click(Form1 form, string menuItem)
+        {
+            Get<ToolStripMenuItem>(form, menuItem).PerformClick();
         }
 
         public static T Find<T>(Control root, string name) where T : Control
@@ -97,7 +122,7 @@ namespace UVpadViewer2DEMO.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != main && f.Visible && !f.Disposing && !f.IsDisposed);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != main && !f.IsDisposed && !f.InvokeRequired && f.Visible);
                 if (dialog == null)
                     return;
                 timer.Stop();

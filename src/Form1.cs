@@ -626,7 +626,11 @@ namespace UVpadViewer2DEMO
                 ((RichTextBox)sender).Focus();
             }
             else if (e.KeyCode == Keys.Return)
+            {
+                // The Return that commits is no part of the note.
+                e.SuppressKeyPress = true;
                 SetNoteText(sender);
+            }
         }
         private void RichTextBox_LostFocus(object sender, EventArgs e)
         {

@@ -171,7 +171,9 @@ namespace UVpadViewer2DEMO.Tests
                 box.Text = "Neue Lampe";
                 Call(box, "OnKeyDown", new KeyEventArgs(Keys.Return | Keys.Alt));
                 box.Text += "zweite Zeile";
-                Call(box, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                KeyEventArgs enter = new KeyEventArgs(Keys.Return);
+                Call(box, "OnKeyDown", enter);
+                Assert.True(enter.SuppressKeyPress);
                 Assert.Equal("Neue Lampe\r\nzweite Zeile", Lists(form).mD_UvPad[0].s_kommentarINmessung);
                 Assert.Equal("Neue Lampe\r\nzweite Zeile", Table(form)[15, 0].Value);
                 Assert.Empty(form.Controls.OfType<RichTextBox>());

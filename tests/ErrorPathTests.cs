@@ -89,7 +89,7 @@ namespace UVpadViewer2DEMO.Tests
             string path = TempCsv();
             WithForm(form =>
             {
-                Answering(form, () => Click(form, "alleMessungenSpeicherToolStripMenuItem"), d => AnswerFile(d, path));
+                SaveAll(form, path);
                 File.WriteAllText(path, File.ReadAllText(path).Replace("'20150815", "'99999"));
 
                 var seen = Answering(form, () => Click(form, "loadRefMeasToolStripMenuItem"), d => AnswerFile(d, path), d => d.DialogResult = DialogResult.No);
@@ -113,8 +113,8 @@ namespace UVpadViewer2DEMO.Tests
                 Click(form, "deleteRefmeasToolStripMenuItem");
                 Assert.Equal(AnnoText.s_NoRefMeas, StatusText(form));
 
-                Answering(form, () => Click(form, "alleMessungenSpeicherToolStripMenuItem"), d => AnswerFile(d, path));
-                Answering(form, () => Click(form, "loadRefMeasToolStripMenuItem"), d => AnswerFile(d, path), d => Find<Button>(d, "b_Import").PerformClick());
+                SaveAll(form, path);
+                LoadAllReferences(form, path);
                 Answering(form, () => Click(form, "deleteRefmeasToolStripMenuItem"), d =>
                 {
                     Find<CheckedListBox>(d, "cLB_Import").SetItemChecked(1, true);
@@ -133,11 +133,11 @@ namespace UVpadViewer2DEMO.Tests
             {
                 StatusStrip status = Get<StatusStrip>(form, "_BottomStatusStrip");
                 status.tSMI_En.PerformClick();
-                Answering(form, () => Click(form, "alleMessungenSpeicherToolStripMenuItem"), d => AnswerFile(d, path));
+                SaveAll(form, path);
                 Assert.StartsWith("Measurement date:;12/1/2026", File.ReadAllLines(path)[10]);
                 status.tSMI_DE.PerformClick();
 
-                Answering(form, () => Click(form, "loadRefMeasToolStripMenuItem"), d => AnswerFile(d, path), d => Find<Button>(d, "b_Import").PerformClick());
+                LoadAllReferences(form, path);
                 Assert.Equal(Lists(form).mD_UvPad.Select(m => m.dt_TimeStamp), Lists(form).mD_RefMeas.Select(m => m.dt_TimeStamp));
                 Assert.Equal(Lists(form).mD_UvPad[2].t_zeitverlauf_Emax, Lists(form).mD_RefMeas[2].t_zeitverlauf_Emax);
                 Assert.Equal(Lists(form).mD_UvPad[1].mS_MeasurmentOK, Lists(form).mD_RefMeas[1].mS_MeasurmentOK);

@@ -23,6 +23,18 @@ namespace UVpadViewer2DEMO.Tests
             Call(Table(form), "OnCellClick", new DataGridViewCellEventArgs(2, row));
         }
 
+        /// <summary>Saves all measurements through the menu into the file.</summary>
+        internal static void SaveAll(Form1 form, string path)
+        {
+            Answering(form, () => Click(form, "alleMessungenSpeicherToolStripMenuItem"), d => AnswerFile(d, path));
+        }
+
+        /// <summary>Loads every measurement of the file as a reference through the menu.</summary>
+        internal static void LoadAllReferences(Form1 form, string path)
+        {
+            Answering(form, () => Click(form, "loadRefMeasToolStripMenuItem"), d => AnswerFile(d, path), d => Find<Button>(d, "b_Import").PerformClick());
+        }
+
         internal static string TempCsv()
         {
             return Path.Combine(Path.GetTempPath(), "uvpad_" + Guid.NewGuid().ToString("N") + ".csv");
@@ -186,7 +198,7 @@ namespace UVpadViewer2DEMO.Tests
             string path = TempCsv();
             WithForm(form =>
             {
-                Answering(form, () => Click(form, "alleMessungenSpeicherToolStripMenuItem"), d => AnswerFile(d, path));
+                SaveAll(form, path);
                 string[] lines = File.ReadAllLines(path);
                 Assert.Equal("DemoPad Seriennummer:;'20150815;'20150815;'20150815", lines[0]);
                 Assert.Equal("Messdatum:;01.12.2026;02.12.2026;03.12.2026", lines[10]);
@@ -202,7 +214,7 @@ namespace UVpadViewer2DEMO.Tests
             string path = TempCsv();
             WithForm(form =>
             {
-                Answering(form, () => Click(form, "alleMessungenSpeicherToolStripMenuItem"), d => AnswerFile(d, path));
+                SaveAll(form, path);
                 Answering(form, () => Click(form, "loadRefMeasToolStripMenuItem"), d => AnswerFile(d, path), d =>
                 {
                     Find<CheckedListBox>(d, "cLB_Import").SetItemChecked(1, true);
@@ -223,8 +235,8 @@ namespace UVpadViewer2DEMO.Tests
             string path = TempCsv();
             WithForm(form =>
             {
-                Answering(form, () => Click(form, "alleMessungenSpeicherToolStripMenuItem"), d => AnswerFile(d, path));
-                Answering(form, () => Click(form, "loadRefMeasToolStripMenuItem"), d => AnswerFile(d, path), d => Find<Button>(d, "b_Import").PerformClick());
+                SaveAll(form, path);
+                LoadAllReferences(form, path);
                 MeasumentData second = Lists(form).mD_RefMeas[1];
 
                 Answering(form, () => Click(form, "deleteRefmeasToolStripMenuItem"), d =>

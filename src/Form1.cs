@@ -188,6 +188,7 @@ namespace UVpadViewer2DEMO
             if (loadedDataList.Count <= 0)
             {
                 ShowMessageBox(saveOndLoad.s_ERROR);
+                this.Cursor = Cursors.Default;
                 return;
             }
             else
@@ -216,11 +217,13 @@ namespace UVpadViewer2DEMO
             _measumentDisplayAkt.CalcIrradCustomer();
 
             //Info Daten kreieren
+            PadInfos piDemo = SGlobals._padInfos;
             SGlobals._padInfos = saveOndLoad.GetPadInfos();
-            // Pad infos come from the loaded file; when they are null the device label turns pink
-            // and the unit and graph setup is skipped.
+            // Pad infos come from the loaded file; when there are none the demo's unconnected ones
+            // stay, the device label turns pink and the unit and graph setup is skipped.
             if (SGlobals._padInfos == null)
             {
+                SGlobals._padInfos = piDemo;
                 MessageBox.Show(AnnoText.e_errrorMeasRead, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 _BottomStatusStrip.tSSL_NameandNumber.Text = LanguageR.GUITexte.s_NoDevice;
                 _BottomStatusStrip.tSSL_NameandNumber.BackColor = Color.LightPink;
@@ -612,6 +615,7 @@ namespace UVpadViewer2DEMO
             dGV_MeasSelection[icolomindex, irowindex].Value = ((RichTextBox)sender).Text;
             this.Controls.Remove((RichTextBox)sender);
             ((MeasumentData)dGV_MeasSelection.Rows[irowindex].Tag).s_kommentarINmessung = ((RichTextBox)sender).Text;
+            this.BeginInvoke(new Action(((RichTextBox)sender).Dispose));
         }
 
         private void RichTextBox_KeyDown(object sender, KeyEventArgs e)
@@ -1034,6 +1038,7 @@ namespace UVpadViewer2DEMO
                             l_mdnew.RemoveAt(i);
                         }
                     }
+                    deleteMeas.Dispose();
                     _dataLists.mD_RefMeas = l_mdnew;
                 }
                 else

@@ -121,8 +121,7 @@ namespace UVpadViewer2DEMO
             vl_SummX1.X = 200;
             c_Spectrum.Annotations.Add(vl_SummX1);
 
-            // This sets Name on vl_SummX1 a second time, so vl_SummX2 keeps its default name.
-            vl_SummX1.Name = "Ano2";
+            vl_SummX2.Name = "Ano2";
             vl_SummX2.AllowMoving = true;
             vl_SummX2.AllowAnchorMoving = false;
             vl_SummX2.IsInfinitive = true;
@@ -232,7 +231,7 @@ namespace UVpadViewer2DEMO
 
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawLine(new Pen(SystemBrushes.ControlLight, 1), 0, (e.ClipRectangle.Height / 2), e.ClipRectangle.Width, (e.ClipRectangle.Height / 2));
+            e.Graphics.DrawLine(SystemPens.ControlLight, 0, (e.ClipRectangle.Height / 2), e.ClipRectangle.Width, (e.ClipRectangle.Height / 2));
         }
 
         private void tLP_Info_Click(object sender, EventArgs e)
@@ -429,6 +428,7 @@ namespace UVpadViewer2DEMO
             c_IrradDoseChart.Enabled = false;
             cB_MeasSelectInfo.Items.Clear();
             cB_MeasSelectInfo2.Items.Clear();
+            cB_MeasSelectTime.Items.Clear();
         }
 
         #endregion
@@ -734,8 +734,8 @@ namespace UVpadViewer2DEMO
                 {
                     Series serie = c_Spectrum.Series[index];
                     // Takes the last point at or below the marker wavelength. If no point lies
-                    // that low, it falls back to the last point of the series.
-                    DataPoint prop = (from x in serie.Points.Select(x => x) where x.XValue <= dValue select x).DefaultIfEmpty(serie.Points.Last()).Last();
+                    // that low, it falls back to the first point of the series.
+                    DataPoint prop = (from x in serie.Points.Select(x => x) where x.XValue <= dValue select x).DefaultIfEmpty(serie.Points.First()).Last();
                     dGV_ValueSumm[2, 0].Value = prop.YValues[0].ToString("F1") + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance.Replace("]", "/nm]");
                 }
 
@@ -745,7 +745,7 @@ namespace UVpadViewer2DEMO
                 if (c_Spectrum.Series.Count >= 1)
                 {
                     Series serie = c_Spectrum.Series[index];
-                    DataPoint prop = (from x in serie.Points.Select(x => x) where x.XValue <= dValue select x).DefaultIfEmpty(serie.Points.Last()).Last();
+                    DataPoint prop = (from x in serie.Points.Select(x => x) where x.XValue <= dValue select x).DefaultIfEmpty(serie.Points.First()).Last();
                     dGV_ValueSumm[2, 1].Value = prop.YValues[0].ToString("F1") + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance.Replace("]", "/nm]");
                 }
             }
@@ -955,14 +955,14 @@ namespace UVpadViewer2DEMO
                 b_zoomReset.Visible = false;
 
                 // Seed values come from the first series. The loop then widens them with every
-                // series drawn in the first chart area.
+                // series with points drawn in the first chart area.
                 MaxY = c.Series[0].Points.FindMaxByValue().YValues[0];
                 MaxX = c.Series[0].Points[c.Series[0].Points.Count - 1].XValue;
                 MinX = c.Series[0].Points[0].XValue;
 
                 foreach (Series serie in c.Series)
                 {
-                    if (serie.ChartArea == c.ChartAreas[0].Name)
+                    if (serie.ChartArea == c.ChartAreas[0].Name && serie.Points.Count > 0)
                     {
                         if (c.Series.Count <= 1 || MaxY < serie.Points.FindMaxByValue().YValues[0])
                             MaxY = serie.Points.FindMaxByValue().YValues[0];
@@ -1020,10 +1020,10 @@ namespace UVpadViewer2DEMO
                 int tr = (int)((Xmax - Xmin) / 12);
                 if (tr == 0) tr = 1;
 
-                // Limits snap to the nearest multiple of 10. Example: 203.4..797.6 becomes
+                // Limits snap outwards to a multiple of 10. Example: 206.4..793.6 becomes
                 // 200..800.
-                c_Spectrum.ChartAreas[0].AxisX.Minimum = (int)Math.Round((Xmin / 10), 0, MidpointRounding.AwayFromZero) * 10;
-                c_Spectrum.ChartAreas[0].AxisX.Maximum = (int)Math.Round((Xmax / 10), 0) * 10;
+                c_Spectrum.ChartAreas[0].AxisX.Minimum = (int)Math.Floor(Xmin / 10) * 10;
+                c_Spectrum.ChartAreas[0].AxisX.Maximum = (int)Math.Ceiling(Xmax / 10) * 10;
                 c_Spectrum.ChartAreas[0].AxisX.Interval = (tr / 10) * 10;
 
                 c_Spectrum.ChartAreas[0].RecalculateAxesScale();
@@ -2037,6 +2037,8 @@ namespace UVpadViewer2DEMO
             // 
             this.nUD_Offset.DecimalPlaces = 2;
             resources.ApplyResources(this.nUD_Offset, "nUD_Offset");
+            this.nUD_Offset.Maximum = 10000;
+            this.nUD_Offset.Minimum = -10000;
             this.nUD_Offset.Name = "nUD_Offset";
             this.nUD_Offset.ValueChanged += new System.EventHandler(this.nUD_Offset_ValueChanged);
             // 

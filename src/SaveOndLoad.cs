@@ -66,10 +66,11 @@ namespace UVpadViewer2DEMO
                     return false;
                 }
 
+                StreamWriter streamWrite = null;
                 try
                 {
                     //neuen Filestream öffnen
-                    StreamWriter streamWrite = new StreamWriter(new FileStream(saveFileDial.FileName, FileMode.OpenOrCreate), Encoding.Default);
+                    streamWrite = new StreamWriter(new FileStream(saveFileDial.FileName, FileMode.Create), Encoding.Default);
 
                     int l = 0;
 
@@ -102,6 +103,7 @@ namespace UVpadViewer2DEMO
                             }
                             else
                             {
+                                s_measurments[n].s_abstandshalter = ";";
                                 s_measurments[n].b_newHeader = false;
                             }
                         }
@@ -194,9 +196,9 @@ namespace UVpadViewer2DEMO
                     foreach (MeasumentData messung in s_measurments)
                     {
                         if (l == 1)
-                        { streamWrite.Write(messung.s_abstandshalter + messung.dt_TimeStamp.ToString("d"), CultureInfo.GetCultureInfo("DE")); } //0=en, 1=de... n DE
+                        { streamWrite.Write(messung.s_abstandshalter + messung.dt_TimeStamp.ToString("d", CultureInfo.GetCultureInfo("DE"))); } //0=en, 1=de... n DE
                         else
-                        { streamWrite.Write(messung.s_abstandshalter + messung.dt_TimeStamp.ToString("d"), CultureInfo.InvariantCulture); } //n EN
+                        { streamWrite.Write(messung.s_abstandshalter + messung.dt_TimeStamp.ToString("d", CultureInfo.InvariantCulture)); } //n EN
                     }
 
                     streamWrite.Write(Environment.NewLine);
@@ -464,8 +466,8 @@ namespace UVpadViewer2DEMO
 
                     columnArray++;
 
-                    // The writer is closed only on the success path. The flag is set after the
-                    // close, so a failure in the close is reported as an export error.
+                    // The flag is set after the close, so a failure in the close is reported as
+                    // an export error.
                     streamWrite.Close();
 
                     bool_backString = true;
@@ -473,6 +475,10 @@ namespace UVpadViewer2DEMO
                 catch (IOException q)
                 {
                     s_error = AnnoText.e_ExportError;
+                }
+                finally
+                {
+                    if (streamWrite != null) { streamWrite.Close(); }
                 }
             }
             else
@@ -512,7 +518,7 @@ namespace UVpadViewer2DEMO
         {
             string[] s_readline, s_Spalten;
             string s_temporary, s_temporary2;
-            int nMeasure = 0, nMeasureVorstellung, nMpunkt = 0, nZeile = 0, nSpaltenZz, i_ReadSpalte = 0, i_selectedMeas = -1, i_linen = 0;
+            int nMeasure = 0, nMeasureVorstellung, nMpunkt = 0, nZeile = 0, nSpaltenZz, i_ReadSpalte = 0, i_selectedMeas = -1, i_linen = 0, i_ZeitSpalte = 0;
 
             List<MeasumentData> readedMD = new List<MeasumentData>();
 
@@ -534,6 +540,7 @@ namespace UVpadViewer2DEMO
                 // Splitting after normalising CRLF keeps line indices equal to file line numbers,
                 // which the absolute lines 600 and 601 below rely on.
                 s_readline = streamRead.ReadToEnd().Replace("\r\n", "\n").Split('\n');
+                streamRead.Close();
                 s_Spalten = s_readline[0].Split(';');
                 nMeasure = 0;
 
@@ -590,7 +597,8 @@ namespace UVpadViewer2DEMO
                 nMeasureVorstellung = 0;
 
                 // Columns are visited left to right. Empty cells in the first row are skipped, so
-                // the extra axis columns written for ";;" are never read as measurements.
+                // the extra axis columns written for ";;" are never read as measurements; the last
+                // one passed is the time axis of the measurements after it.
                 for (int nSpalte = 1; nSpalte < nSpaltenZz; nSpalte++)
                 {
                     if (s_readline[0].Split(';')[nSpalte] != string.Empty)
@@ -687,11 +695,11 @@ namespace UVpadViewer2DEMO
                         { readedMD[nMeasureVorstellung].mS_MeasurmentOK = MeasumentData.MeasStade.invalid; }
 
                         // The sampling interval is the difference between the first two time
-                        // values, in fixed lines 600 and 601 of the first column. These lie inside
-                        // the total profile block only when the upper part has the padded layout
-                        // written by the export. The same interval is given to every measurement.
-                        readedMD[nMeasureVorstellung].zeitverlauf_intervall = (Convert.ToDouble(s_readline[601].Split(';')[0].Replace(",", "."), CultureInfo.InvariantCulture) -
-                                                        Convert.ToDouble(s_readline[600].Split(';')[0].Replace(",", "."), CultureInfo.InvariantCulture));
+                        // values, in fixed lines 600 and 601 of the measurement's time axis column.
+                        // These lie inside the total profile block only when the upper part has the
+                        // padded layout written by the export.
+                        readedMD[nMeasureVorstellung].zeitverlauf_intervall = (Convert.ToDouble(s_readline[601].Split(';')[i_ZeitSpalte].Replace(",", "."), CultureInfo.InvariantCulture) -
+                                                        Convert.ToDouble(s_readline[600].Split(';')[i_ZeitSpalte].Replace(",", "."), CultureInfo.InvariantCulture));
 
 
                         s_temporary = s_readline[nZeile++].Split(';')[i_ReadSpalte];
@@ -807,6 +815,7 @@ namespace UVpadViewer2DEMO
 
                         nMeasureVorstellung++; //messung weiter....
                     }
+                    else { i_ZeitSpalte = nSpalte; }
                 }
 
                 streamRead.Close();
@@ -837,14 +846,15 @@ namespace UVpadViewer2DEMO
                 StreamReader streamRead = new StreamReader("DemoData.csv", Encoding.Default);
 
                 string[] s_readline = streamRead.ReadToEnd().Replace("\r\n", "\n").Split('\n');
+                streamRead.Close();
 
                 int n = 0;
 
                 // The device name is the first word of the first cell, and the serial number is
-                // the second cell of the same row.
+                // the second cell of the same row, without the apostrophe the export puts in front.
                 pi.geraeteName = s_readline[n].Split(';')[0].Split(' ')[0];
-                pi.uvpad_Serienummer = (s_readline[n++].Split(';')[1]);
-                pi.geraeteFWVersion = (s_readline[n++].Split(';')[1]);
+                pi.uvpad_Serienummer = (s_readline[n++].Split(';')[1].Replace("'", ""));
+                pi.geraeteFWVersion = (s_readline[n++].Split(';')[1].Replace("'", ""));
 
                 n++;
 
@@ -923,7 +933,7 @@ namespace UVpadViewer2DEMO
         {
             string[] s_readline, s_Spalten, s_SpaltenWert;
             string s_temporary, s_temporary2;
-            int nMeasure = 0, nMeasureVorstellung = 0, nMpunkt = 0, nZeile = 0, nSpaltenZz = 0, i_ReadSpalte = 0, i_selectedMeas = -1, i_linen = 0;
+            int nMeasure = 0, nMeasureVorstellung = 0, nMpunkt = 0, nZeile = 0, nSpaltenZz = 0, i_ReadSpalte = 0, i_selectedMeas = -1, i_linen = 0, i_ZeitSpalte = 0;
 
             List<MeasumentData> readedMD = new List<MeasumentData>();
             SelectImportMeas pIMport = new SelectImportMeas();
@@ -941,9 +951,10 @@ namespace UVpadViewer2DEMO
             try
             {
                 //neuen Filestream öffnen
-                StreamReader streamRead = new StreamReader(sFileName);
+                StreamReader streamRead = new StreamReader(sFileName, Encoding.Default);
 
                 s_readline = streamRead.ReadToEnd().Replace("\r\n", "\n").Split('\n');
+                streamRead.Close();
                 s_Spalten = s_readline[0].Split(';');
 
                 nMeasure = 0;
@@ -1135,8 +1146,8 @@ namespace UVpadViewer2DEMO
                             else
                             { readedMD[nMeasureVorstellung].mS_MeasurmentOK = MeasumentData.MeasStade.invalid; }
 
-                            readedMD[nMeasureVorstellung].zeitverlauf_intervall = (Convert.ToDouble(s_readline[601].Split(';')[0].Replace(",", "."), CultureInfo.InvariantCulture) -
-                                                            Convert.ToDouble(s_readline[600].Split(';')[0].Replace(",", "."), CultureInfo.InvariantCulture));
+                            readedMD[nMeasureVorstellung].zeitverlauf_intervall = (Convert.ToDouble(s_readline[601].Split(';')[i_ZeitSpalte].Replace(",", "."), CultureInfo.InvariantCulture) -
+                                                            Convert.ToDouble(s_readline[600].Split(';')[i_ZeitSpalte].Replace(",", "."), CultureInfo.InvariantCulture));
 
 
                             s_temporary = s_readline[nZeile++].Split(';')[i_ReadSpalte];
@@ -1238,6 +1249,7 @@ namespace UVpadViewer2DEMO
                             nMeasureVorstellung++; //messung weiter....
                         }
                     }
+                    else { i_ZeitSpalte = nSpalte; }
                 }
 
                 streamRead.Close();

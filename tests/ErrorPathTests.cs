@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using UVpadViewer2DEMO.LanguageR;
 using Xunit;
 using static UVpadViewer2DEMO.Tests.Harness;
@@ -134,7 +135,7 @@ namespace UVpadViewer2DEMO.Tests
                 StatusStrip status = Get<StatusStrip>(form, "_BottomStatusStrip");
                 status.tSMI_En.PerformClick();
                 SaveAll(form, path);
-                Assert.StartsWith("Measurement date:;12/1/2026", File.ReadAllLines(path)[10]);
+                Assert.StartsWith("Measurement date:;12/01/2026", File.ReadAllLines(path)[10]);
                 status.tSMI_DE.PerformClick();
 
                 LoadAllReferences(form, path);
@@ -144,6 +145,78 @@ namespace UVpadViewer2DEMO.Tests
                 Assert.Equal(Lists(form).mD_UvPad[2].empfindlichkeit_in_Messung[0], Lists(form).mD_RefMeas[2].empfindlichkeit_in_Messung[0]);
             });
             File.Delete(path);
+        }
+
+        [Fact]
+        public void CsvWithSeveralIntervals_KeepsEachMeasurementsOwn()
+        {
+            string path = TempCsv(), again = TempCsv();
+            WithForm(form =>
+            {
+                MeasumentData second = Lists(form).mD_UvPad[1];
+                second.zeitverlauf_intervall = 1;
+                SaveAll(form, path);
+                Assert.Equal("DemoPad Seriennummer:;'20150815;;'20150815;;'20150815", File.ReadAllLines(path)[0]);
+                LoadAllReferences(form, path);
+                Assert.Equal(new[] { 0.5, 1, 0.5 }, Lists(form).mD_RefMeas.Select(m => m.zeitverlauf_intervall));
+                Assert.Equal(new long[] { 240, 240, 240 }, Lists(form).mD_RefMeas.Select(m => m.l_messdauer_t));
+
+                second.zeitverlauf_intervall = 0.5;
+                SaveAll(form, again);
+                Assert.Equal("DemoPad Seriennummer:;'20150815;'20150815;'20150815", File.ReadAllLines(again)[0]);
+            });
+            File.Delete(path);
+            File.Delete(again);
+        }
+
+        [Fact]
+        public void IrradianceProfile_AMeasurementWithoutSamplesLeavesTheOthersDrawn()
+        {
+            string path = TempCsv();
+            WithForm(form =>
+            {
+                SaveAll(form, path);
+                string[] lines = File.ReadAllLines(path);
+                lines[33] = lines[33].Remove(lines[33].LastIndexOf(';') + 1) + "0";
+                File.WriteAllLines(path, lines);
+                LoadAllReferences(form, path);
+                Mark(form, 1);
+                Mark(form, 2);
+                Series[] drawn = Chart(form, "c_IrradScope").Series.ToArray();
+                Assert.Equal(new[] { Lists(form).mD_RefMeas[1].s_IrradProfileSeries[0], Lists(form).mD_RefMeas[2].s_IrradProfileSeries[0] }, drawn);
+                Assert.Equal(Math.Round(drawn[0].Points.FindMaxByValue().YValues[0] * 1.1 + 1), Chart(form, "c_IrradScope").ChartAreas[0].AxisY.Maximum);
+            });
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void StartWithoutDeviceData_SwitchesLanguageAndShowsInfo()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "uvpad_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            WithForm(form =>
+            {
+                // A file saved in English as the demo file: its measurements load, its device data don't.
+                StatusStrip status = Get<StatusStrip>(form, "_BottomStatusStrip");
+                Lists(form).mD_UvPad[1].zeitverlauf_intervall = 1;
+                status.tSMI_En.PerformClick();
+                SaveAll(form, Path.Combine(dir, "DemoData.csv"));
+                status.tSMI_DE.PerformClick();
+                form.Close();
+
+                Directory.SetCurrentDirectory(dir);
+                Form1 again = new Form1();
+                Assert.Contains(AnnoText.e_errrorMeasRead, Answering(again, () => again.Show()).Single());
+                Assert.Equal(new[] { 0.5, 1, 0.5 }, Lists(again).mD_UvPad.Select(m => m.zeitverlauf_intervall));
+                Assert.Equal(240, Lists(again).mD_UvPad[1].l_messdauer_t);
+
+                StatusStrip againStatus = Get<StatusStrip>(again, "_BottomStatusStrip");
+                againStatus.tSMI_En.PerformClick();
+                Assert.Equal(GUITexte.s_NoDevice, againStatus.tSSL_NameandNumber.Text);
+                Assert.Contains(typeof(Form1).Assembly.GetName().Version.ToString(), Answering(again, () => Click(again, "tSMI_Info")).Single());
+                again.Close();
+            });
+            Directory.Delete(dir, true);
         }
     }
 }

@@ -113,7 +113,8 @@ namespace UVpadViewer2DEMO.Tests
 
         /// <summary>
         /// Runs the action while a timer hands every other open form (message box, file or
-        /// selection dialog) to the answer, in the order they open; returns their texts.
+        /// selection dialog) to the answer, in the order they open, the newest first; returns their
+        /// texts.
         /// </summary>
         public static List<string> Answering(Form main, Action action, params Action<Form>[] answers)
         {
@@ -122,7 +123,7 @@ namespace UVpadViewer2DEMO.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != main && !f.IsDisposed && !f.InvokeRequired && f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != main && !f.IsDisposed && !f.InvokeRequired && f.Visible);
                 if (dialog == null)
                     return;
                 timer.Stop();

@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using UVpadViewer2DEMO.LanguageR;
@@ -155,6 +157,18 @@ namespace UVpadViewer2DEMO.Tests
                 display.b_ResetOffset.PerformClick();
                 Assert.Equal(0, first.s_IrradProfileSeries[0].Points[0].XValue);
                 Assert.Equal(0, third.d_Offset);
+
+                // Aligned in the middle of 0..60 s, the third measurement's maximum at 50 s moves back.
+                display.cB_X_AxisMax.Text = "60";
+                Call(display.cB_X_AxisMax, "OnLeave", EventArgs.Empty);
+                display.b_MaxTogether.PerformClick();
+                display.cB_MeasSelectTime.SelectedIndex = 1;
+                Assert.Equal(-20m, display.nUD_Offset.Value);
+                Assert.Equal(-20, third.d_Offset);
+
+                display.ClearAll();
+                display.setSerietuChart(2, third.s_IrradiaceSerie);
+                Assert.Equal(new object[] { third.s_IrradiaceSerie.Name }, display.cB_MeasSelectTime.Items.Cast<object>());
             });
         }
 
@@ -204,6 +218,15 @@ namespace UVpadViewer2DEMO.Tests
                 Assert.Equal("Messdatum:;01.12.2026;02.12.2026;03.12.2026", lines[10]);
                 Assert.Equal("Max. Bestrahlungsstärke gesamt:;55,8314;47,2173;80,875", lines[16]);
                 Assert.Equal(CSVText.s_ExportFin, StatusText(form));
+
+                // Again over the file, now longer, on a system whose culture is not the language.
+                File.AppendAllText(path, "alter Rest\r\n");
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+                Answering(form, () => Click(form, "alleMessungenSpeicherToolStripMenuItem"),
+                    d => d.BeginInvoke(new Action(() => AnswerFile(d, path))), d => d.DialogResult = DialogResult.OK);
+                string[] again = File.ReadAllLines(path);
+                Assert.Equal(lines.Length, again.Length);
+                Assert.Equal(lines[10], again[10]);
             });
             File.Delete(path);
         }

@@ -369,17 +369,12 @@ namespace UVpadViewer2DEMO
             int i_BBS2 = 0;
             int i_BBD2 = 0;
 
-            int i_X = 0;
-
             _measumentDisplayAkt.ResizeContent();
 
             for (int i = 0; i < dGV_MeasSelection.Columns.Count; i++)
             {
                 // Widths are summed per group so that the irradiance and dose labels above the
                 // grid span exactly their five columns each.
-                if (i >= 0 && i < dGVTB_Gesamt_BesSt.Index)
-                    i_X += dGV_MeasSelection.Columns[i].Width;
-
                 if (i >= dGVTB_Gesamt_BesSt.Index && i <= dGVTB_VIS_GesBesSt.Index)
                     i_BBD1 += dGV_MeasSelection.Columns[i].Width;
 
@@ -408,7 +403,7 @@ namespace UVpadViewer2DEMO
         private void dGV_MeasSelectionCollomResize()
         {
 
-            int i_resizeWidth = dGV_MeasSelection.Size.Width - dGV_MeasSelection.RowHeadersWidth; ;
+            int i_resizeWidth = dGV_MeasSelection.Size.Width - dGV_MeasSelection.RowHeadersWidth;
             double d = 0,
                     d_Sum = 0,
                     d_fillSum = 0;
@@ -426,7 +421,7 @@ namespace UVpadViewer2DEMO
                 // header labels are measured from.
                 dGV_MeasSelection.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 dGV_MeasSelection.Columns[i].Width = (int)(dGV_MeasSelection.Columns[i].FillWeight * (d_Sum));
-                d += dGV_MeasSelection.Columns[i].Width; ;
+                d += dGV_MeasSelection.Columns[i].Width;
             }
             // The last column takes whatever the truncating casts left over, so the columns always
             // sum exactly to the available width.
@@ -461,7 +456,6 @@ namespace UVpadViewer2DEMO
             i_shift = dGVTB_Aussteuerung.Index;
             if (row.Cells[i_shift].Value != null)
             {
-                string s_value1 = row.Cells[i_shift].Value.ToString();
                 // The status marker is appended after the percentage, so "(D)" holds a "D" and
                 // "(!!!)" holds "!!!"; any other value, including "(✓)", gets the OK tooltip.
                 if (row.Cells[i_shift].Value.ToString().Contains("D"))
@@ -697,7 +691,7 @@ namespace UVpadViewer2DEMO
                 if (Convert.ToBoolean(dGV_MeasSelection[Export_Marker.Index, i].Value))
                 {
 
-                    if ((MeasumentData)dGV_MeasSelection.Rows[i].Tag != null)
+                    if (dGV_MeasSelection.Rows[i].Tag != null)
                     {
                         _dataLists.mDHoldSelected[j] = (MeasumentData)dGV_MeasSelection.Rows[i].Tag;
                     }
@@ -1028,18 +1022,15 @@ namespace UVpadViewer2DEMO
                         deleteMeas.cLB_Import.Items.Add(CSVText.s_RefMeas + " " + i.ToString() + ": " + _dataLists.mD_RefMeas[i].dt_TimeStamp.Date.ToString("G"));
                     }
                     deleteMeas.ShowDialog();
-                    // This refers to the same list as mD_RefMeas, not a copy. Removing from the
-                    // end keeps the lower checklist indices aligned with the list.
-                    List<MeasumentData> l_mdnew = _dataLists.mD_RefMeas;
+                    // Removing from the end keeps the lower checklist indices aligned with the list.
                     for (int i = _dataLists.mD_RefMeas.Count - 1; i >= 0; i--)
                     {
                         if (deleteMeas.cLB_Import.CheckedItems.Contains(deleteMeas.cLB_Import.Items[i]))
                         {
-                            l_mdnew.RemoveAt(i);
+                            _dataLists.mD_RefMeas.RemoveAt(i);
                         }
                     }
                     deleteMeas.Dispose();
-                    _dataLists.mD_RefMeas = l_mdnew;
                 }
                 else
                 {
@@ -1063,7 +1054,7 @@ namespace UVpadViewer2DEMO
                 {
                     if (Convert.ToBoolean(dGV_MeasSelection[Export_Marker.Index, i].Value))
                     {
-                        if ((MeasumentData)dGV_MeasSelection.Rows[i].Tag != null)
+                        if (dGV_MeasSelection.Rows[i].Tag != null)
                         {
                             l_md.Add((MeasumentData)dGV_MeasSelection.Rows[i].Tag);
                         }

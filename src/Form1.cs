@@ -47,7 +47,7 @@ namespace UVpadViewer2DEMO
             sC_Main.Panel2.Controls.Add(_measumentDisplayAkt);
             _measumentDisplayAkt.Dock = DockStyle.Fill;
 
-            _measumentDisplayAkt.ReportEvent += _uVPadControll_ReportEvent;
+            _measumentDisplayAkt.ReportEvent += _measumentDisplayAkt_ReportEvent;
 
             //Status strip initialisieren - Strings in spechen ableiten
             _BottomStatusStrip.tSMI_En.Click += tSMI_En_Click; //Click register
@@ -67,7 +67,7 @@ namespace UVpadViewer2DEMO
             }
         }
 
-        private void _uVPadControll_ReportEvent(object sender, ReportEventArgs e)
+        private void _measumentDisplayAkt_ReportEvent(object sender, ReportEventArgs e)
         {
             _BottomStatusStrip.SetEventText(e.isError, e.Report);
         }
@@ -795,7 +795,7 @@ namespace UVpadViewer2DEMO
             DeselectAll();
 
             //unregister eventhandler
-            _measumentDisplayAkt.ReportEvent -= _uVPadControll_ReportEvent;
+            _measumentDisplayAkt.ReportEvent -= _measumentDisplayAkt_ReportEvent;
 
             if (isEN)
             {
@@ -839,7 +839,7 @@ namespace UVpadViewer2DEMO
             setzeToolTipTexte();
             RefrechTable();
             SetUnitInTable();
-            _measumentDisplayAkt.ReportEvent += _uVPadControll_ReportEvent;
+            _measumentDisplayAkt.ReportEvent += _measumentDisplayAkt_ReportEvent;
             this.Cursor = Cursors.Default;
         }
 

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using UVpadViewer2DEMO;
 using UVpadViewer2DEMO.LanguageR;
 
 namespace UVpadViewer2DEMO
@@ -160,21 +159,21 @@ namespace UVpadViewer2DEMO
 
         public void SaveSettings()
         {
-            UVpadViewer2DEMO.Properties.Settings.Default.d_Lamda1 = (double)vl_SummX1.X;
-            UVpadViewer2DEMO.Properties.Settings.Default.d_Lamda2 = (double)vl_SummX2.X;
-            UVpadViewer2DEMO.Properties.Settings.Default.i_LastsIrradPSplitSize = sC_IrradP.SplitterDistance;
-            UVpadViewer2DEMO.Properties.Settings.Default.i_LastsSpectrumSplitSize = sC_Spectrum.SplitterDistance;
+            Properties.Settings.Default.d_Lamda1 = vl_SummX1.X;
+            Properties.Settings.Default.d_Lamda2 = vl_SummX2.X;
+            Properties.Settings.Default.i_LastsIrradPSplitSize = sC_IrradP.SplitterDistance;
+            Properties.Settings.Default.i_LastsSpectrumSplitSize = sC_Spectrum.SplitterDistance;
 
         }
 
         public void SetPatData()
         {
-            vl_SummX1.X = UVpadViewer2DEMO.Properties.Settings.Default.d_Lamda1;
+            vl_SummX1.X = Properties.Settings.Default.d_Lamda1;
             // Stored marker positions are clamped to the pad's wavelength range, so a range saved
             // from another device stays visible.
             if (vl_SummX1.X < SGlobals._padInfos.wellenlaenge.Min()) vl_SummX1.X = SGlobals._padInfos.wellenlaenge.Min();
             else if (vl_SummX1.X > SGlobals._padInfos.wellenlaenge.Max()) vl_SummX1.X = SGlobals._padInfos.wellenlaenge.Max();
-            vl_SummX2.X = UVpadViewer2DEMO.Properties.Settings.Default.d_Lamda2;
+            vl_SummX2.X = Properties.Settings.Default.d_Lamda2;
             if (vl_SummX2.X < SGlobals._padInfos.wellenlaenge.Min()) vl_SummX2.X = SGlobals._padInfos.wellenlaenge.Min();
             else if (vl_SummX2.X > SGlobals._padInfos.wellenlaenge.Max()) vl_SummX2.X = SGlobals._padInfos.wellenlaenge.Max();
 
@@ -189,7 +188,7 @@ namespace UVpadViewer2DEMO
             dGV_DoseMax.Rows.Clear();
 
             dGV_DoseMax.Rows.Add(new object[] { "-", "-" });
-            dGV_DoseMax.Rows[dGV_DoseMax.Rows.Count - 1].HeaderCell.Value = UVpadViewer2DEMO.LanguageR.GUITexte.s_Ges;
+            dGV_DoseMax.Rows[dGV_DoseMax.Rows.Count - 1].HeaderCell.Value = GUITexte.s_Ges;
 
             dGV_DoseMax.Rows.Add(new object[] { "-", "-" });
             dGV_DoseMax.Rows[dGV_DoseMax.Rows.Count - 1].HeaderCell.Value = "UVA";
@@ -475,8 +474,8 @@ namespace UVpadViewer2DEMO
 
         private void ZoomSpectrum()
         {
-            System.Double axisMin = 0;
-            System.Double axisMax = 0;
+            double axisMin = 0;
+            double axisMax = 0;
 
             // The drag can run either way, so start and end are ordered. A zero-width selection is
             // a plain click and leaves the zoom as it is.
@@ -663,7 +662,7 @@ namespace UVpadViewer2DEMO
         {
             double dTemp = 0;
             double lamda1, lamda2, diff;
-            int index = cB_MeasSelectTime.SelectedIndex;
+            int index;
 
             // The spectrum selector picks the series. A negative selection falls back to index 0
             // and selects the first entry if one exists, which raises SelectedIndexChanged again.
@@ -724,8 +723,6 @@ namespace UVpadViewer2DEMO
             {
                 // Index is used for both c_Spectrum.Series and mDHoldSelected, so both lists must
                 // hold the same measurements in the same order.
-                Series s = c_Spectrum.Series[index];
-
                 dGV_ValueSumm[2, 2].Value = Math.Round(_dataLists.mDHoldSelected[index].d_valueBestCustom, 2).ToString() + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance;
                 dGV_ValueSumm[1, 0].Value = vl_SummX1.X.ToString("F1") + " nm";
 
@@ -735,7 +732,7 @@ namespace UVpadViewer2DEMO
                     Series serie = c_Spectrum.Series[index];
                     // Takes the last point at or below the marker wavelength. If no point lies
                     // that low, it falls back to the first point of the series.
-                    DataPoint prop = (from x in serie.Points.Select(x => x) where x.XValue <= dValue select x).DefaultIfEmpty(serie.Points.First()).Last();
+                    DataPoint prop = (from x in serie.Points where x.XValue <= dValue select x).DefaultIfEmpty(serie.Points.First()).Last();
                     dGV_ValueSumm[2, 0].Value = prop.YValues[0].ToString("F1") + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance.Replace("]", "/nm]");
                 }
 
@@ -745,7 +742,7 @@ namespace UVpadViewer2DEMO
                 if (c_Spectrum.Series.Count >= 1)
                 {
                     Series serie = c_Spectrum.Series[index];
-                    DataPoint prop = (from x in serie.Points.Select(x => x) where x.XValue <= dValue select x).DefaultIfEmpty(serie.Points.First()).Last();
+                    DataPoint prop = (from x in serie.Points where x.XValue <= dValue select x).DefaultIfEmpty(serie.Points.First()).Last();
                     dGV_ValueSumm[2, 1].Value = prop.YValues[0].ToString("F1") + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance.Replace("]", "/nm]");
                 }
             }
@@ -785,7 +782,7 @@ namespace UVpadViewer2DEMO
             if (e.ColumnIndex == c_NM.Index)
                 if (e.RowIndex < 2)
                 {
-                    int index = cB_MeasSelectTime.SelectedIndex;
+                    int index;
                     double dTemp = 0;
 
                     if (cB_MeasSelectInfo2.SelectedIndex < 0)
@@ -803,7 +800,7 @@ namespace UVpadViewer2DEMO
                     if (double.TryParse(dGV_ValueSumm[1, e.RowIndex].Value.ToString().Replace(",", ".").Replace("nm", ""), NumberStyles.Any, CultureInfo.InvariantCulture, out dTemp))
                     {
                         Series s = c_Spectrum.Series[index];
-                        DataPoint prop = (from x in s.Points.Select(x => x) where x.XValue <= dTemp select x).DefaultIfEmpty(s.Points.Last()).Last();
+                        DataPoint prop = (from x in s.Points where x.XValue <= dTemp select x).DefaultIfEmpty(s.Points.Last()).Last();
 
                         if (e.RowIndex == 0)
                             vl_SummX1.X = dTemp;
@@ -1269,7 +1266,6 @@ namespace UVpadViewer2DEMO
         public void DeleteOffsetMaxTogetherInScope()
         {
             OffsetFunktions offsetMan = new OffsetFunktions();
-            double x = c_IrradScope.ChartAreas[0].AxisX.Maximum / 2;
 
             foreach (MeasumentData md in _dataLists.mDHoldSelected)
             {
@@ -1299,7 +1295,6 @@ namespace UVpadViewer2DEMO
             double[] dMaxCalc = new double[5];
             double checkVis;
             int counter = 0;
-            int counter2 = 0;
             int index = 0;
             double dUseMinCalc = 1;
             if (_dataLists.mDHoldSelected == null)
@@ -1344,7 +1339,6 @@ namespace UVpadViewer2DEMO
                     // Time step between the first two samples, used as the bin width for the dose
                     // sum. The series needs at least two points, since a single point throws here.
                     checkVis = s.Points[1].XValue - s.Points[0].XValue;
-                    counter2 = 0;
                     foreach (DataPoint dp in s.Points)
                     {
                         // The table has only five rows, so any series past the fifth ends the
@@ -1376,7 +1370,6 @@ namespace UVpadViewer2DEMO
                                 }
                             }
                         }
-                        counter2++;
                     }
 
                     // Dose is the sum of irradiance times time step, scaled by the measurement's
@@ -1389,7 +1382,7 @@ namespace UVpadViewer2DEMO
             }
 
             dGV_DoseMax.Columns[C_Emax.Index].HeaderText = ("Emax " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance);
-            dGV_DoseMax.Columns[C_Dose.Index].HeaderText = (UVpadViewer2DEMO.LanguageR.GUITexte.s_Dose + " " + _dataLists.mDHoldSelected[index].s_MeasUnitDose);
+            dGV_DoseMax.Columns[C_Dose.Index].HeaderText = (GUITexte.s_Dose + " " + _dataLists.mDHoldSelected[index].s_MeasUnitDose);
         }
 
         #endregion
@@ -1494,8 +1487,8 @@ namespace UVpadViewer2DEMO
             cB_X_AxisMax.SelectedIndex = 0;
             cB_Y_AxisMax.SelectedIndex = 0;
             cB_Y_AxisMin.SelectedIndex = 0;
-            c_IrradChart.ChartAreas[0].AxisX.CustomLabels[0].Text = UVpadViewer2DEMO.LanguageR.GUITexte.s_Total;
-            c_IrradDoseChart.ChartAreas[0].AxisX.CustomLabels[0].Text = UVpadViewer2DEMO.LanguageR.GUITexte.s_Total;
+            c_IrradChart.ChartAreas[0].AxisX.CustomLabels[0].Text = GUITexte.s_Total;
+            c_IrradDoseChart.ChartAreas[0].AxisX.CustomLabels[0].Text = GUITexte.s_Total;
             this.ResumeLayout();
         }
 

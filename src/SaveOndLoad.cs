@@ -27,7 +27,7 @@ namespace UVpadViewer2DEMO
         /// </summary>
         public string s_ERROR
         {
-            get { string s_retString = (string)s_error.Clone(); s_error = string.Empty; return s_retString; }
+            get { string s_retString = s_error; s_error = string.Empty; return s_retString; }
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace UVpadViewer2DEMO
         /// </summary>
         public bool MeasExport(List<MeasumentData> s_measurments, PadInfos pi)
         {
-            bool bool_backString = false;
+            bool b_ValueReturn = false;
 
             SaveFileDialog saveFileDial = new SaveFileDialog();
 
@@ -72,9 +72,9 @@ namespace UVpadViewer2DEMO
                     //neuen Filestream öffnen
                     streamWrite = new StreamWriter(new FileStream(saveFileDial.FileName, FileMode.Create), Encoding.Default);
 
-                    int l = 0;
+                    int i_Sprache = 0;
 
-                    if (SGlobals.ausgewaehlteSprache == "DE") { l = 1; } //0=en, 1=de...
+                    if (SGlobals.ausgewaehlteSprache == "DE") { i_Sprache = 1; } //0=en, 1=de...
 
                     // The header labels are one '$'-separated string, consumed strictly in order
                     // through columnArray. Adding, removing or reordering a row here means
@@ -137,9 +137,9 @@ namespace UVpadViewer2DEMO
                     streamWrite.Write(s_column[columnArray++]);// PADINFO: SpectroKalibDate
                     foreach (MeasumentData messung in s_measurments)
                     {
-                        // l selects which language variant of the calibration dates is written. It
-                        // is 1 only for German and 0 for every other language.
-                        if (l == 1)
+                        // i_Sprache selects which language variant of the calibration dates is
+                        // written. It is 1 only for German and 0 for every other language.
+                        if (i_Sprache == 1)
                         { streamWrite.Write(messung.s_abstandshalter + pi.uvpad_kali_am_de); } //n DE
                         else
                         { streamWrite.Write(messung.s_abstandshalter + pi.uvpad_kali_am_en); } //n EN
@@ -150,7 +150,7 @@ namespace UVpadViewer2DEMO
                     streamWrite.Write(s_column[columnArray++]);// PADINFO: SpectroKalibTillDate
                     foreach (MeasumentData messung in s_measurments)
                     {
-                        if (l == 1)
+                        if (i_Sprache == 1)
                         { streamWrite.Write(messung.s_abstandshalter + pi.uvpad_kali_bis_de); } //n DE
                         else
                         { streamWrite.Write(messung.s_abstandshalter + pi.uvpad_kali_bis_en); } //n EN
@@ -195,7 +195,7 @@ namespace UVpadViewer2DEMO
                     streamWrite.Write(s_column[columnArray++]); //// Messinfos Messdatum: Datumsformat für CSV extra einstellen
                     foreach (MeasumentData messung in s_measurments)
                     {
-                        if (l == 1)
+                        if (i_Sprache == 1)
                         { streamWrite.Write(messung.s_abstandshalter + messung.dt_TimeStamp.ToString("d", CultureInfo.GetCultureInfo("DE"))); } //0=en, 1=de... n DE
                         else
                         { streamWrite.Write(messung.s_abstandshalter + messung.dt_TimeStamp.ToString("d", CultureInfo.InvariantCulture)); } //n EN
@@ -470,9 +470,9 @@ namespace UVpadViewer2DEMO
                     // an export error.
                     streamWrite.Close();
 
-                    bool_backString = true;
+                    b_ValueReturn = true;
                 }
-                catch (IOException q)
+                catch (IOException)
                 {
                     s_error = AnnoText.e_ExportError;
                 }
@@ -482,9 +482,9 @@ namespace UVpadViewer2DEMO
                 }
             }
             else
-            { bool_backString = true; }
+            { b_ValueReturn = true; }
 
-            return bool_backString;
+            return b_ValueReturn;
         }
 
         /// <summary>
@@ -518,7 +518,7 @@ namespace UVpadViewer2DEMO
         {
             string[] s_readline, s_Spalten;
             string s_temporary, s_temporary2;
-            int nMeasure = 0, nMeasureVorstellung, nMpunkt = 0, nZeile = 0, nSpaltenZz, i_ReadSpalte = 0, i_selectedMeas = -1, i_linen = 0, i_ZeitSpalte = 0;
+            int nMeasure = 0, nMeasureVorstellung, nMpunkt = 0, nZeile = 0, nSpaltenZz, i_ReadSpalte = 0, i_linen = 0, i_ZeitSpalte = 0;
 
             List<MeasumentData> readedMD = new List<MeasumentData>();
 
@@ -604,7 +604,6 @@ namespace UVpadViewer2DEMO
                     if (s_readline[0].Split(';')[nSpalte] != string.Empty)
                     {
                         i_ReadSpalte = nSpalte;
-                        i_selectedMeas++;
 
                         nZeile = nMpunkt;
 
@@ -767,8 +766,6 @@ namespace UVpadViewer2DEMO
                             else
                             { readedMD[nMeasureVorstellung].d_timeChart_array_Total[zS] = 0; }
                         }
-
-                        i_linen = nZeile;
 
                         double[] a_temp = new double[480];
                         readedMD[nMeasureVorstellung].d_timeChart_array_VIS = new double[480];
@@ -1015,7 +1012,6 @@ namespace UVpadViewer2DEMO
                 }
 
                 nMpunkt = nZeile;
-                nZeile = nMpunkt;
                 nMeasureVorstellung = 0;
 
                 // With more than one measurement, the user chooses in a checklist labelled with
@@ -1206,8 +1202,6 @@ namespace UVpadViewer2DEMO
                                 else
                                 { readedMD[nMeasureVorstellung].d_timeChart_array_Total[zS] = 0; }
                             }
-
-                            i_linen = nZeile;
 
                             double[] a_temp = new double[480];
                             readedMD[nMeasureVorstellung].d_timeChart_array_VIS = new double[480];

@@ -153,8 +153,8 @@ namespace UVpadViewer2DEMO
             dGV_ValueSumm.Rows.Add(new object[] { "λ1", "200 nm", "-" });
             dGV_ValueSumm.Rows.Add(new object[] { "λ2", "200 nm", "-" });
             dGV_ValueSumm.Rows.Add(new object[] { "E", "Σ", "-" });
-            dGV_ValueSumm.Rows[0].Cells[0].Style.ForeColor = Color.Red;
-            dGV_ValueSumm.Rows[1].Cells[0].Style.ForeColor = Color.Green;
+            dGV_ValueSumm.Rows[0].Cells[c_Head.Index].Style.ForeColor = Color.Red;
+            dGV_ValueSumm.Rows[1].Cells[c_Head.Index].Style.ForeColor = Color.Green;
         }
 
         public void SaveSettings()
@@ -723,8 +723,8 @@ namespace UVpadViewer2DEMO
             {
                 // Index is used for both c_Spectrum.Series and mDHoldSelected, so both lists must
                 // hold the same measurements in the same order.
-                dGV_ValueSumm[2, 2].Value = Math.Round(_dataLists.mDHoldSelected[index].d_valueBestCustom, 2).ToString() + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance;
-                dGV_ValueSumm[1, 0].Value = vl_SummX1.X.ToString("F1") + " nm";
+                dGV_ValueSumm[c_Value.Index, 2].Value = Math.Round(_dataLists.mDHoldSelected[index].d_valueBestCustom, 2).ToString() + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance;
+                dGV_ValueSumm[c_NM.Index, 0].Value = vl_SummX1.X.ToString("F1") + " nm";
 
                 double dValue = vl_SummX1.X;
                 if (c_Spectrum.Series.Count >= 1)
@@ -733,17 +733,17 @@ namespace UVpadViewer2DEMO
                     // Takes the last point at or below the marker wavelength. If no point lies
                     // that low, it falls back to the first point of the series.
                     DataPoint prop = (from x in serie.Points where x.XValue <= dValue select x).DefaultIfEmpty(serie.Points.First()).Last();
-                    dGV_ValueSumm[2, 0].Value = prop.YValues[0].ToString("F1") + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance.Replace("]", "/nm]");
+                    dGV_ValueSumm[c_Value.Index, 0].Value = prop.YValues[0].ToString("F1") + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance.Replace("]", "/nm]");
                 }
 
-                dGV_ValueSumm[1, 1].Value = vl_SummX2.X.ToString("F1") + " nm";
+                dGV_ValueSumm[c_NM.Index, 1].Value = vl_SummX2.X.ToString("F1") + " nm";
 
                 dValue = vl_SummX2.X;
                 if (c_Spectrum.Series.Count >= 1)
                 {
                     Series serie = c_Spectrum.Series[index];
                     DataPoint prop = (from x in serie.Points where x.XValue <= dValue select x).DefaultIfEmpty(serie.Points.First()).Last();
-                    dGV_ValueSumm[2, 1].Value = prop.YValues[0].ToString("F1") + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance.Replace("]", "/nm]");
+                    dGV_ValueSumm[c_Value.Index, 1].Value = prop.YValues[0].ToString("F1") + " " + _dataLists.mDHoldSelected[index].s_MeasUnitIrradiance.Replace("]", "/nm]");
                 }
             }
         }
@@ -797,7 +797,7 @@ namespace UVpadViewer2DEMO
                     }
                     // Accepts a comma or dot decimal and an "nm" suffix. On success it moves the
                     // marker, and the cell is always rewritten from the marker's position.
-                    if (double.TryParse(dGV_ValueSumm[1, e.RowIndex].Value.ToString().Replace(",", ".").Replace("nm", ""), NumberStyles.Any, CultureInfo.InvariantCulture, out dTemp))
+                    if (double.TryParse(dGV_ValueSumm[c_NM.Index, e.RowIndex].Value.ToString().Replace(",", ".").Replace("nm", ""), NumberStyles.Any, CultureInfo.InvariantCulture, out dTemp))
                     {
                         Series s = c_Spectrum.Series[index];
                         DataPoint prop = (from x in s.Points where x.XValue <= dTemp select x).DefaultIfEmpty(s.Points.Last()).Last();
@@ -812,12 +812,12 @@ namespace UVpadViewer2DEMO
                         OnRaiseReportEvent(new ReportEventArgs(true, AnnoText.e_noValidEntry));
 
                     if (e.RowIndex == 0)
-                        dGV_ValueSumm[1, 0].Value = vl_SummX1.X.ToString("F1") + " nm";
+                        dGV_ValueSumm[c_NM.Index, 0].Value = vl_SummX1.X.ToString("F1") + " nm";
                     else
-                        dGV_ValueSumm[1, 1].Value = vl_SummX2.X.ToString("F1") + " nm";
+                        dGV_ValueSumm[c_NM.Index, 1].Value = vl_SummX2.X.ToString("F1") + " nm";
                 }
                 else
-                    dGV_ValueSumm[1, 2].Value = "Σ";
+                    dGV_ValueSumm[c_NM.Index, 2].Value = "Σ";
         }
 
         private void cB_MeasSelectInfo2_SelectedIndexChanged(object sender, EventArgs e)
